@@ -1,0 +1,5 @@
+public static class GlobalGameHandler
+{
+	public static int damage_player, bulletCount;
+	public static bool isPlayerFlying, pistolSelected, LevelOverFlag;
+}

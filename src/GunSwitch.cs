@@ -1,0 +1,7 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class GunSwitch : MonoBehaviour
+{
+	public Text bulletNumberText;
+}
